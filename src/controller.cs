@@ -47,6 +47,7 @@ public partial class controller
         if (WriteFile(deviceHandle, outputReport, outputReportLength, out bytesWritten, IntPtr.Zero) == 0)
         {
             CloseHandle(deviceHandle);
+            deviceHandle = new IntPtr(-1);
             connected = false;
             return false;
         }

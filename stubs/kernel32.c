@@ -1,19 +1,16 @@
-/* Stand-in, on Linux, for the kernel32 calls of controller: the board is a plain file. */
+/* Stand-in on Linux for kernel32: the board is a plain file. */
 #include <fcntl.h>
 #include <stdint.h>
 #include <unistd.h>
 
-void *CreateFile(const char *name, unsigned access, unsigned share, void *security,
-                 unsigned creation, unsigned flags, void *template)
+void *CreateFile(const char *name)
 {
     return (void *)(intptr_t)open(name, O_WRONLY);
 }
 
-int WriteFile(void *file, const void *buffer, unsigned length, unsigned *written, void *overlapped)
+int WriteFile(void *file, const void *buffer, unsigned length)
 {
-    ssize_t n = write((int)(intptr_t)file, buffer, length);
-    *written = n < 0 ? 0 : n;
-    return n == length;
+    return write((int)(intptr_t)file, buffer, length) == length;
 }
 
 int CloseHandle(void *file)
