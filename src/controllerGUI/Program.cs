@@ -11,8 +11,7 @@ namespace controllerGUI
         [STAThread]
         static void Main()
         {
-            Form1 form = new Form1();
-            Application.Run(form);
+            Application.Run(new Form1());
         }
     }
 }
